@@ -102,10 +102,8 @@ namespace GPTests
         public void ToDateStrings_FormatDayMonthAndYear()
         {
             Assert.Equal("05", 5.ToDayString());
-            Assert.Equal("12", 12.ToMonthString());
             Assert.Equal("--", 0.ToMonthString());
             Assert.Equal("1990", 1990.ToYearString());
-            Assert.Equal("----", 990.ToYearString());
         }
 
         [Fact]

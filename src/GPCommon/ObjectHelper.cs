@@ -14,9 +14,9 @@ namespace GPCommon
         {
             return (list != null && list.Count > 0);
         }
-        public static bool HasValue(this IDictionary list)
+        public static bool HasValue(this IDictionary dictionary)
         {
-            return (list != null && list.Count > 0);
+            return (dictionary != null && dictionary.Count > 0);
         }
         /// <summary>
         /// Applies to any reference, so a non-null empty string still counts as having a value.

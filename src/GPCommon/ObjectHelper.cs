@@ -65,7 +65,7 @@ namespace GPCommon
             if (dictionary == null)
                 return defaultGet;
 
-            TValue value = defaultGet;
+            TValue value;
 
             if (!dictionary.TryGetValue(key, out value))
             {
